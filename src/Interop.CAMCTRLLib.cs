@@ -17,6 +17,48 @@ namespace AxCAMCTRLLib
         public int id;
     }
 
+    public class _DLVCamEvents_CamCmdReplyEvent
+    {
+        public _DLVCamEvents_CamCmdReplyEvent(String response)
+        {
+            this.response = response;
+        }
+        public String response;
+    }
+
+    public class _DLVCamEvents_ResourceChangedEvent
+    {
+        public _DLVCamEvents_ResourceChangedEvent(String resource, Object value)
+        {
+            this.resource = resource;
+            this.value = value;
+        }
+        public String resource;
+        public Object value;
+    }
+
+    public class AxLVCam
+    {
+        public event EventHandler<_DLVCamEvents_CamCmdReplyEvent> OnCamCmdReply;
+        public event EventHandler<_DLVCamEvents_CameraEventEvent> OnCameraEvent;
+        public event EventHandler<_DLVCamEvents_ResourceChangedEvent> OnResourceChanged;
+
+        internal void RaiseOnCamCmdReply(object sender, _DLVCamEvents_CamCmdReplyEvent e)
+        {
+            this.OnCamCmdReply?.Invoke(sender, e);
+        }
+
+        internal void RaiseOnCameraEvent(object sender, _DLVCamEvents_CameraEventEvent e)
+        {
+            this.OnCameraEvent?.Invoke(sender, e);
+        }
+
+        internal void RaiseOnResourceChanged(object sender, _DLVCamEvents_ResourceChangedEvent e)
+        {
+            this.OnResourceChanged?.Invoke(sender, e);
+        }
+    }
+
 
     [ClassInterface(ClassInterfaceType.None)]     // To prevent generation of class interface and so reduce the number of exposed interfaces
     public class AxLVCamEventMulticaster : CAMCTRLLib._DLVCamEvents
