@@ -43,17 +43,17 @@ namespace AxCAMCTRLLib
         public event EventHandler<_DLVCamEvents_CameraEventEvent> OnCameraEvent;
         public event EventHandler<_DLVCamEvents_ResourceChangedEvent> OnResourceChanged;
 
-        internal void RaiseOnCamCmdReply(object sender, _DLVCamEvents_CamCmdReplyEvent e)
+        internal void RaiseOnCamCmdReply(Object sender, _DLVCamEvents_CamCmdReplyEvent e)
         {
             this.OnCamCmdReply?.Invoke(sender, e);
         }
 
-        internal void RaiseOnCameraEvent(object sender, _DLVCamEvents_CameraEventEvent e)
+        internal void RaiseOnCameraEvent(Object sender, _DLVCamEvents_CameraEventEvent e)
         {
             this.OnCameraEvent?.Invoke(sender, e);
         }
 
-        internal void RaiseOnResourceChanged(object sender, _DLVCamEvents_ResourceChangedEvent e)
+        internal void RaiseOnResourceChanged(Object sender, _DLVCamEvents_ResourceChangedEvent e)
         {
             this.OnResourceChanged?.Invoke(sender, e);
         }
